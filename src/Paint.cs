@@ -22,9 +22,7 @@ public class Paint : MonoBehaviour {
 		RaycastHit hit; 
          if ( Physics.Raycast (ray,out hit,100f)) 
 		{
-						// && binds tighter than ||, so a moving touch draws even when the pencil
-						// is off, while the mouse draws only with the pencil on.
-						if (toolControl.pencilActive && Input.GetKey (mouseLeft) || Input.touchCount>0 && Input.GetTouch(0).phase == TouchPhase.Moved) {
+						if (toolControl.pencilActive && (Input.GetKey (mouseLeft) || Input.touchCount>0 && Input.GetTouch(0).phase == TouchPhase.Moved)) {
 								// Dots go only on the object named Cube1; hits on any other object
 								// are ignored.
 								if (hit.collider.gameObject.name == "Cube1") {
