@@ -26,39 +26,31 @@ namespace ArabicSupport {
 		}
 
 		static string FixLine(string line, bool tashkeel, bool hinduNumbers) {
-			List<char> letters = line.Where(c => !IsHaraka(c)).ToList();
+			// Each letter, with the harakat after it when they are kept.
+			List<string> letters = new List<string>();
+			foreach (char c in line) {
+				if (!IsHaraka(c))
+					letters.Add(c.ToString());
+				else if (tashkeel && letters.Count > 0)
+					letters[letters.Count - 1] += c;
+			}
 			List<string> glyphs = new List<string>();
-			int k = 0;
-			bool ligature = false;
-			for (int i = 0; i < line.Length; i++) {
-				char c = line[i];
-				if (IsHaraka(c)) {
-					if (tashkeel && glyphs.Count > 0)
-						glyphs[glyphs.Count - 1] += c;
-					continue;
-				}
-				if (ligature) {
-					ligature = false;
-					k++;
-					continue;
-				}
-				char before = k > 0 ? letters[k - 1] : ' ';
-				char after = k + 1 < letters.Count ? letters[k + 1] : ' ';
-				k++;
+			for (int i = 0; i < letters.Count; i++) {
+				char c = letters[i][0];
+				char before = i > 0 ? letters[i - 1][0] : ' ';
+				char after = i + 1 < letters.Count ? letters[i + 1][0] : ' ';
+				string marks = letters[i].Substring(1);
 				bool joinsBefore = FormCount(c) >= 2 && FormCount(before) == 4;
 				int alef = "\u0622\u0623\u0625\u0627".IndexOf(after);
-				if (c == Lam && alef >= 0) {
-					glyphs.Add(((char)(0xFEF5 + 2 * alef + (joinsBefore ? 1 : 0))).ToString());
-					ligature = true;
-					continue;
+				if (c == Lam && alef >= 0)
+					glyphs.Add((char)(0xFEF5 + 2 * alef + (joinsBefore ? 1 : 0)) + marks + letters[++i].Substring(1));
+				else if (FormCount(c) == 0)
+					glyphs.Add((hinduNumbers && c >= '0' && c <= '9' ? (char)(c - '0' + '\u0660') : c) + marks);
+				else {
+					bool joinsAfter = FormCount(c) == 4 && FormCount(after) >= 2;
+					int form = joinsBefore ? (joinsAfter ? 3 : 1) : (joinsAfter ? 2 : 0);
+					glyphs.Add((char)(0xFE80 + Forms.Take(c - '\u0621').Sum(n => n - '0') + form) + marks);
 				}
-				if (FormCount(c) == 0) {
-					glyphs.Add((hinduNumbers && c >= '0' && c <= '9' ? (char)(c - '0' + '\u0660') : c).ToString());
-					continue;
-				}
-				bool joinsAfter = FormCount(c) == 4 && FormCount(after) >= 2;
-				int form = joinsBefore ? (joinsAfter ? 3 : 1) : (joinsAfter ? 2 : 0);
-				glyphs.Add(((char)(0xFE80 + Forms.Take(c - '\u0621').Sum(n => n - '0') + form)).ToString());
 			}
 			// Reversed for display; a run of Latin letters or digits keeps its own order.
 			List<string> shown = new List<string>();
