@@ -95,8 +95,8 @@ public class DicController : MonoBehaviour {
 		Vector3 initialPosition = new Vector3(-1.5f, 21.2f, 0f);
 		Vector3 initialPosition1 = new Vector3 (-2.2f, 19f, 0);
 		// Fixed spawn points keep the two dice from starting inside each other.
-		diceClone = Instantiate (orignalDice, initialPosition, Quaternion.Euler (Random.Range (0, 180), Random.Range (0, 180), Random.Range (0, 90)))as GameObject;
-		diceClone1 = Instantiate (orignalDice1, initialPosition1, Quaternion.Euler (Random.Range (0, 180), Random.Range (0, 180), Random.Range (0, 90))) as GameObject;
+		diceClone = Instantiate (orignalDice, initialPosition, Quaternion.Euler (Random.Range (0, 180), Random.Range (0, 180), Random.Range (0, 90)));
+		diceClone1 = Instantiate (orignalDice1, initialPosition1, Quaternion.Euler (Random.Range (0, 180), Random.Range (0, 180), Random.Range (0, 90)));
 	}
 
 	/// <summary>
