@@ -75,7 +75,6 @@ public class DicController1 : MonoBehaviour {
 	void generateDice()
 	{
 		Vector3 initialPosition = new Vector3(-1.5f, 21.2f, 0f);
-		Vector3 initialPosition1 = new Vector3 (-2.2f, 19f, 0);
 		// The random spin is applied on top of this controller's own rotation.
 		diceClone = Instantiate(orignalDice, initialPosition,transform.rotation*Quaternion.Euler (Random.Range (0, 180), Random.Range (0, 180), Random.Range (0, 90)));
 	}

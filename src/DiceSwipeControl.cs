@@ -44,11 +44,7 @@ public class DiceSwipeControl : MonoBehaviour {
 			}
 			Vector3 v=Input.mousePosition;
 			v.z=5f;
-			// The clamped result here is replaced a few lines down, where the point is recomputed
-			// at a fixed depth of 5.
-			Vector3 lastPos=dicePlayCam.ScreenToWorldPoint(new Vector3(v.x,v.y,Mathf.Clamp(v.y/10f,5f,70f)));
-			lastPos.y=Mathf.Clamp(lastPos.y,-114.5f,100f);
-			lastPos=dicePlayCam.ScreenToWorldPoint(v);
+			Vector3 lastPos=dicePlayCam.ScreenToWorldPoint(v);
 			if(Input.GetMouseButtonUp(0))
 			{
 				// Converted only on release, so until then initPos holds screen pixels; addForce

@@ -40,9 +40,8 @@ public class Paint : MonoBehaviour {
 
 	void OnMouseDown(){
 
-		Vector3 p=new Vector3(Input.mousePosition.x,Input.mousePosition.y,Input.mousePosition.z);
+		Vector3 p=Input.mousePosition;
 		Vector3 p2 = Camera.main.ScreenToWorldPoint (p);
-		Vector3 pos = new Vector3 (p2.x, p2.y - 18, p2.z);
 			
 		if (Input.GetKey(mouseLeft)) {
 			print("this is "+p2);

@@ -52,7 +52,6 @@ namespace UnityEngine {
 
 	public static class Mathf {
 		public static float Sqrt(float f) => (float)System.Math.Sqrt(f);
-		public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
 	}
 
 	public static class Random {
