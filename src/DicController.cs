@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// </summary>
 public class DicController : MonoBehaviour {
 
-	private bool showthis;
+	private bool showResult;
 
 	public static DicController instance;
 	public Texture[] dicsTextures;
@@ -112,7 +112,7 @@ public class DicController : MonoBehaviour {
 		Dice.Instance.GetDiceCount ();
 		Dice1.Instance.GetDiceFace ();
 		yield return new WaitForSeconds (5f);
-		showthis = false;
+		showResult = false;
 		Dice.Instance.diceCount = 0;
 		Dice1.Instance.diceFace = null;
 		Dice.Instance.GetDiceCount ();
@@ -129,7 +129,7 @@ public class DicController : MonoBehaviour {
 		diceClone1.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.None;
 		Destroy (diceClone);
 		Destroy (diceClone1);
-		showthis = true;
+		showResult = true;
 		isDiceThrowable = true;
 	}
 
@@ -140,9 +140,9 @@ public class DicController : MonoBehaviour {
 	/// </summary>
 	void OnGUI()
 	{
-		// showthis is false during the read-out, so nothing is drawn while the dice are being
+		// showResult is false during the read-out, so nothing is drawn while the dice are being
 		// read.
-		if (showthis) {
+		if (showResult) {
 			
 			// Number picture index is diceCount + 5, for example 4 gives index 9.
 			if (diceCount == 1 && diceFace=="Blue") {

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// </summary>
 public class DicController1 : MonoBehaviour {
 
-	private bool showthis;
+	private bool showResult;
 
 	public static DicController1 instance;
 	public Texture[] dicsTextures;
@@ -86,14 +86,14 @@ public class DicController1 : MonoBehaviour {
 		// Reads the colour die through Dice2.Instance.
 		Dice2.Instance.GetDiceFace ();
 		yield return new WaitForSeconds (5f);
-		showthis = false;
+		showResult = false;
 
 		Dice2.Instance.diceFace = null;
 		Dice2.Instance.GetDiceFace ();
 		diceFace = Dice2.Instance.GetDiceFace ();
 		diceClone.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.None;
 		Destroy (diceClone);
-		showthis = true;
+		showResult = true;
 		isDiceThrowable = true;
 	}
 
@@ -103,7 +103,7 @@ public class DicController1 : MonoBehaviour {
 	/// </summary>
 	void OnGUI() 
 	{
-		if (showthis)
+		if (showResult)
 		{
 			 if (diceFace== "Blue") 
 			{

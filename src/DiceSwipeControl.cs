@@ -7,7 +7,7 @@ public class DiceSwipeControl : MonoBehaviour {
 
 	public static DiceSwipeControl Instance;
 	public Texture[] dicsTextures;
-	bool showthis;
+	bool showResult;
 	public GameObject orignalDice;
 	public GameObject orignalDice1;
 	GameObject diceClone;
@@ -103,7 +103,7 @@ public class DiceSwipeControl : MonoBehaviour {
 		Dice.Instance.GetDiceCount ();
 		Dice1.Instance.GetDiceFace ();
 		yield return new WaitForSeconds (2f);
-		showthis = false;
+		showResult = false;
 		// Resets the stored results so a read while the die is still tilted gives an empty value,
 		// not the previous throw's.
 		Dice.Instance.diceCount = 0;
@@ -120,7 +120,7 @@ public class DiceSwipeControl : MonoBehaviour {
 		Destroy (diceClone);
 		Destroy (diceClone1);
 		// The result images stay up for 15 seconds, and only then can a new throw start.
-		showthis = true;
+		showResult = true;
 		yield return new WaitForSeconds (15f);
 		isDiceThrowable = true;
 		button1.SetActive(true);
@@ -128,10 +128,10 @@ public class DiceSwipeControl : MonoBehaviour {
 		toolControl.pencilActive = false;
 	}
 	/// <summary>
-	/// OnGUI may run several times a frame; the images draw only while showthis is set.
+	/// OnGUI may run several times a frame; the images draw only while showResult is set.
 	/// </summary>
 	void OnGUI(){
-		if(showthis)
+		if(showResult)
 		{
 			// Colour images: 0 Black, 1 Blue, 2 Red, 3 Pink, 4 Yellow, 5 Green. Number images: 6
 			// to 11 for counts 1 to 6, so the array needs at least 12 entries. A null colour or a
