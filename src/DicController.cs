@@ -22,7 +22,7 @@ public class DicController : MonoBehaviour {
 	private GameObject diceClone1;
 
 	private Vector3 initPos;
-	private float initXpose;
+	private float initXPos;
 	private float timeRate;
 
 	[HideInInspector]

@@ -20,7 +20,7 @@ public class DicController1 : MonoBehaviour {
 	private GameObject diceClone;
 
 	private Vector3 initPos;
-	private float initXpose;
+	private float initXPos;
 	private float timeRate;
 
 	[HideInInspector]

@@ -14,7 +14,7 @@ public class DiceSwipeControl : MonoBehaviour {
 	GameObject diceClone1;
 	public int diceCount;
 	Vector3 initPos;
-	float initXpose;
+	float initXPos;
 	public Camera dicePlayCam;
 	public Text mytext;
 	public Text mytext1;
@@ -39,7 +39,7 @@ public class DiceSwipeControl : MonoBehaviour {
 			if(Input.GetMouseButtonDown(0))
 			{
 				initPos=Input.mousePosition;
-				initXpose=dicePlayCam.ScreenToViewportPoint(Input.mousePosition).x;
+				initXPos=dicePlayCam.ScreenToViewportPoint(Input.mousePosition).x;
 				generateDice();
 			}
 			Vector3 v=Input.mousePosition;
