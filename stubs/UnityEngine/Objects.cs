@@ -20,9 +20,9 @@ namespace UnityEngine {
 			GameObject copy = (GameObject)source.MemberwiseClone();
 			copy.name += "(Clone)";
 			copy.components = source.components.Select(c => {
-				Component k = (Component)c.MemberwiseClone();
-				k.gameObject = copy;
-				return k;
+				Component clone = (Component)c.MemberwiseClone();
+				clone.gameObject = copy;
+				return clone;
 			}).ToList();
 			copy.transform = copy.GetComponent<Transform>();
 			copy.transform.position = position;
