@@ -46,17 +46,16 @@ public class DicController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A clone pair is instantiated on every call while throwable, but the read-out only starts on
-	/// a frame where the left button is released, so calls on other frames leave extra dice in the
-	/// scene.
+	/// The clone pair is instantiated and read out only on a frame where the left button is
+	/// released, so calls on other frames leave no dice in the scene.
 	/// </summary>
 	public void throwdice()
 	{
 		if (isDiceThrowable) {
 			
-			generateDice ();
 			if (Input.GetMouseButtonUp (0)) {
 
+				generateDice ();
 				// Cleared before the coroutine starts so a second call cannot launch an
 				// overlapping read-out; getDiceCount sets it back.
 				isDiceThrowable = false;

@@ -47,9 +47,9 @@ public class DicController1 : MonoBehaviour {
 	{
 		if (isDiceThrowable) {
 			
-			generateDice ();
 			if (Input.GetMouseButtonUp (0)) {
 
+				generateDice ();
 				isDiceThrowable = false;
 				StartCoroutine (getDiceCount ());
 				

@@ -49,7 +49,12 @@ public class DiceTests {
 
 	[Fact]
 	public void ThrowButtonShowsBothDiceAfterTenSeconds() {
-		Play.Run("Game2", "click Throw", "wait 9");
+		// A call on a frame with no release, as from a delayed click, leaves no dice behind.
+		Play.Run("Game2");
+		Play.Find<DicController>("DicController").throwdice();
+		Play.Find<DicController1>("DicController1").throwdice();
+		Assert.DoesNotContain(Engine.Objects, IsDie);
+		Play.Run(null, "click Throw", "wait 9");
 		Assert.Null(Play.Find<Text>("Number").text);
 		Assert.Empty(Play.Boxes());
 		Play.Run(null, "wait 2");
