@@ -48,7 +48,8 @@ public class DiceSwipeControl : MonoBehaviour {
 			if(Input.GetMouseButtonUp(0))
 			{
 				// Converted only on release, so until then initPos holds screen pixels; addForce
-				// expects both points in world space.
+				// expects both points in world space, at the same depth.
+				initPos.z=5f;
 				initPos=dicePlayCam.ScreenToWorldPoint(initPos);
 
 				enableTheDice();
